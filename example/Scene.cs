@@ -25,12 +25,12 @@ public static class Scene {
 		Gamemanager manager = Make("Gamemanager").AddComponent<Gamemanager>();
 		foreach (FieldInfo field in typeof(Gamemanager).GetFields())
 		{
-			int size;
-			ArraySizes.TryGetValue(field.Name, out size);
 			if (field.FieldType == typeof(GameObject))
 				field.SetValue(manager, MakePart(field.Name));
 			else if (field.FieldType == typeof(GameObject[]))
 			{
+				int size;
+				ArraySizes.TryGetValue(field.Name, out size);
 				GameObject[] parts = new GameObject[size];
 				for (int i = 0; i < size; i++)
 					parts[i] = MakePart(field.Name + "[" + i + "]");
