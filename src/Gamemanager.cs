@@ -145,7 +145,7 @@ public class Gamemanager : MonoBehaviour {
 	public GameObject []GUIObjects;
 	
 	private int LipsCount = 1;
-	private int JoehatCount = 1;
+	private int JoeNecklasCount = 1;
 	private int HairBandCount = 1;
 	private int NecklasCount = 1;
 	private int JoebagCount = 1;
@@ -165,12 +165,12 @@ public class Gamemanager : MonoBehaviour {
 	void OnChangeLips()
 	{
 		if(PlayerPrefs.GetString("Player") == "JOE"){
-			if(JoehatCount <= JOENecklasSprite.Length)
+			if(JoeNecklasCount <= JOENecklasSprite.Length)
 			{
-				JoehatCount++;	
+				JoeNecklasCount++;	
 			}	
 		
-			switch(JoehatCount){
+			switch(JoeNecklasCount){
 	
 	      		case 1:
 		    		JOENECKLAS.transform.localPosition = new Vector3(-0.76f,1.76f,JOENECKLAS.transform.localPosition.z);
@@ -193,7 +193,7 @@ public class Gamemanager : MonoBehaviour {
 		    		break;
 	
 	      		case 5:
-		    		JoehatCount = 0;
+		    		JoeNecklasCount = 0;
 		    		JOENECKLAS.transform.localPosition = new Vector3(-0.76f,1.92f,JOENECKLAS.transform.localPosition.z);
 			    	JOENECKLAS.GetComponent<SpriteRenderer>().sprite = JOENecklasSprite[4];
 		    		break;
