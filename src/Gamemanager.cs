@@ -1332,8 +1332,7 @@ public class Gamemanager : MonoBehaviour {
         Debug.Log("OnApplicationPause");
         if (!paused)
         {
-            WHandlerImpl whandler = new WHandlerImpl();
-            WPresage.AdToServe("interstitial",whandler);
+            WPresage.AdToServe("interstitial",new WHandlerImpl());
             AdMediator.showInterstitial();
         }
     }
